@@ -58,7 +58,7 @@ namespace golestan
                 if (ans != "y")
                     return;
 
-                if (myal[5].ToString().Substring(0, 10) == "karshenasi")
+                if (myal[5].ToString() == "karshenasi")
                 {
                     karshenasi d = new karshenasi((int)myal[0], myal[1].ToString(), myal[2].ToString(), myal[3].ToString(), myal[4].ToString(), myal[5].ToString(), (int)myal[6], (int)myal[7], (int)myal[8]);
 
@@ -82,7 +82,7 @@ namespace golestan
                             d.doroseoftade();
                             break;
                         case 5:
-                            d.tmashrot();
+                            Console.WriteLine("teadad mashroti:{0}", d.tmashrot());
                             break;
                         case 6:
                             Console.Write("please enter number term:");
@@ -118,7 +118,7 @@ namespace golestan
                             d1.doroseoftade();
                             break;
                         case 5:
-                            d1.tmashrot();
+                            Console.WriteLine("teadad mashroti:{0}", d1.tmashrot());
                             break;
                         case 6:
                             Console.Write("please enter number term:");

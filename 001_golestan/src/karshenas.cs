@@ -289,10 +289,8 @@ namespace golestan
 				int mi=br.ReadInt32();
 				int u=br.ReadInt32();
 				int p=br.ReadInt32();
-				// The Length check keeps Substring from throwing on a maghta shorter than 10
-				// characters; maghta values beginning with "karshenasi" use the karshenasi rules
-				// and all others use karshenasiarshad.
-				if(m.Length>=10&&m.Substring(0,10)=="karshenasi")
+				// maghta "karshenasi" uses the karshenasi rules and all others use karshenasiarshad.
+				if(m=="karshenasi")
 				{
 					karshenasi k=new karshenasi(x,n,f,ff,l,m,mi,u,p);
 					if(k.tmashrot()>2)

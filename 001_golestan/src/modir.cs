@@ -144,6 +144,7 @@ namespace golestan
 			karshenas k=new karshenas(x,n);
 			bw.Serialize(fs,k);
 			}
+			fs.Close();
 		}
 		/// <summary>
 		/// FileMode.Create empties term.bin and writes num blank records, so later seeks by id land

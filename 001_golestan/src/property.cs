@@ -1,5 +1,6 @@
 namespace golestan
 {
+    [System.Serializable]
     class araye
     {
         int term;
@@ -72,6 +73,7 @@ namespace golestan
             }
         }
     }
+    [System.Serializable]
     class StudentGrade
     {
         int danesh;

@@ -1,0 +1,24 @@
+using System;
+
+namespace golestan
+{
+	class Term
+	{
+		int id;
+		string name;
+
+		public Term(int a, string a1)
+		{
+			id=a;
+			name=a1;
+		}
+		public int A
+		{
+			get{return id;}
+		}
+		public string NAME
+		{
+			get{return name;}
+		}
+	}
+}
