@@ -29,7 +29,7 @@ namespace golestan
                     user = int.Parse(Console.ReadLine());
                     Console.Write("please enter pasword:");
                     pa = int.Parse(Console.ReadLine());
-
+                    fs.Position = 0;
                     for (int i = 0; r.PeekChar() != -1 && k == 0; i++)
                     {
 
@@ -148,6 +148,7 @@ namespace golestan
                     user = int.Parse(Console.ReadLine());
                     Console.Write("please enter pasword:");
                     pasword = int.Parse(Console.ReadLine());
+                    fs.Position = 0;
                     while (fs.Position < fs.Length)
                     {
                         karshenas k1 = (karshenas)b.Deserialize(fs);
@@ -210,6 +211,9 @@ namespace golestan
                             k2.mashrotbala();
                             break;	
                         case 8:
+                            Console.Write("please enter number of course:");
+                            int dk = int.Parse(Console.ReadLine());
+                            new modir().idkoftaade(dk, 1);
                             break;
                         default:
                             break;

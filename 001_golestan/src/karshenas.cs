@@ -145,11 +145,13 @@ namespace golestan
 			while(c=="y"&&b<a)
 			{
 				int t=0;
+				long jay=0;
 				Console.WriteLine("please enter number of daneshjo:");
 				int d=int.Parse(Console.ReadLine());
 				// Scans grade records until one for student d is found; t stays 0 if none matches.
 				while(t==0&&fs1.Position<fs1.Length)
 				{
+					jay=fs1.Position;
 					ap=(StudentGrade)bb.Deserialize(fs1);
 					b++;
 					if(ap.DANESH==d)
@@ -157,19 +159,18 @@ namespace golestan
 				}
 				if(t==0)
 				{
-					
+					Console.WriteLine("chenin daneshjoei pida nashod");
 				}
 				else{
 				Console.WriteLine("please enter nomre:");
 				double e=double.Parse(Console.ReadLine());
 				StudentGrade ak=new StudentGrade(d,ap.DARSE,ap.TERM,e);
-				for (int i=0;i<b;i++)
-				{
-					bb.Deserialize(fs1);
-				}
-				
+				// The new record has the size of the one found, so it takes its place.
+				fs1.Position=jay;
 			bb.Serialize(fs1,ak);
 				}
+				Console.WriteLine("do you want continue");
+				c=Console.ReadLine();
 			}
 			fs1.Close();
 		}
@@ -200,10 +201,10 @@ namespace golestan
 					if(a.TERM==num){
 					darsnomre=a.DARSE;
 					// Adding 4 skips the course id so ReadString returns the course name.
-					fs4.Position=darse1*darsnomre+4;
+					fs4.Position=darse1*(darsnomre-1)+4;
 					oshomare=a.OSTAD;
 					// Adding 4 skips the teacher id so ReadString returns the teacher's name.
-					fs3.Position=ostad1*oshomare+4;
+					fs3.Position=ostad1*(oshomare-1)+4;
 					Console.WriteLine("dars:{0}\tostad:{1}\tcapacity:{2}",brr1.ReadString(),brr.ReadString(),a.CAPACITY);
 					
 				}
@@ -220,8 +221,8 @@ namespace golestan
 			}
 		}
 		/// <summary>
-		/// Finds the first offering of course x in araye.bin and writes a record with the new
-		/// capacity.
+		/// Finds the first offering of course x in araye.bin and writes it again in its place with
+		/// the new capacity.
 		/// </summary>
 		public void taghirzafiat(int x)
 		{
@@ -245,11 +246,11 @@ namespace golestan
 			}
 			if(f==1){
 				fs.Position=0;
-				ar1=new araye(ar.TERM,ar.DARSE,ar.OSTAD,x-ar.CAPACITY,ncapacity);
-				for(int i=0;i<z;i++)
+				// The places left are the new capacity less those registered.
+				ar1=new araye(ar.TERM,ar.DARSE,ar.OSTAD,ncapacity-(ar.CAPACITY1-ar.CAPACITY),ncapacity);
+				for(int i=0;i<z-1;i++)
 				{
 					bc.Deserialize(fs);
-					z++;
 				}
 				bc.Serialize(fs,ar1);
 				fs.Close();
@@ -278,8 +279,9 @@ namespace golestan
 		{
 			System.IO.FileStream fs=new System.IO.FileStream("f:\\golestan\\daneshjo.bin",System.IO.FileMode.Open,System.IO.FileAccess.Read);
 			System.IO.BinaryReader br=new System.IO.BinaryReader(fs);
-			while(br.PeekChar()!=-1)
+			for(int i=0;br.PeekChar()!=-1;i++)
 			{
+				fs.Position=danesh*i;
 				int x=br.ReadInt32();
 				string n=br.ReadString();
 				string f=br.ReadString();

@@ -94,7 +94,6 @@ namespace golestan
 			int v=int.Parse(Console.ReadLine());
 			ostad o=new ostad(x,n,f,m,akhz,v);
 			fs.Position=(x-1)*ostad1;
-			fs.Position=t*ostad1;
 			// Layout of a teacher record: id, name, family, madrak, mahaleakhz, then vahedmojaz as
 			// an Int32.
 			br.Write(o.A);
@@ -258,11 +257,11 @@ namespace golestan
 					darsnomre=a.DARSE;
 					// Adding 4 skips the Int32 id at the start of the record, so the next
 					// ReadString returns the course name.
-					fs4.Position=darse1*darsnomre+4;
+					fs4.Position=darse1*(darsnomre-1)+4;
 					oshomare=a.OSTAD;
 					// Adding 4 skips the teacher id, so the next ReadString returns the teacher's
 					// name.
-					fs3.Position=ostad1*oshomare+4;
+					fs3.Position=ostad1*(oshomare-1)+4;
 					// The registered count is the first capacity field minus the second.
 					Console.WriteLine("dars:{0}\tostad:{1}\tdaneshjoyane sabt shode:{2}",brr1.ReadString(),brr.ReadString(),a.CAPACITY1-a.CAPACITY);
 					
@@ -303,7 +302,7 @@ namespace golestan
 			System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bc=new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
 			System.IO.FileStream fs1=new System.IO.FileStream("f:\\golestan\\ostad.bin",System.IO.FileMode.OpenOrCreate,System.IO.FileAccess.Read);
 			System.IO.BinaryReader br=new System.IO.BinaryReader(fs1);
-			fs1.Position=ostad1*t;
+			fs1.Position=ostad1*(t-1);
 			// Skips the teacher id so the two strings read next are name and family.
 			br.ReadInt32();
 			string n=br.ReadString();
@@ -363,7 +362,7 @@ namespace golestan
 				}
 		}
 		/// <summary>
-		/// Lists the students of course t ordered by their grade text.
+		/// Lists the students of course t ordered by their grade.
 		/// </summary>
 		public void listsortnomre(int t)
 		{
@@ -388,7 +387,7 @@ namespace golestan
 					string field=br.ReadString();
 					// The grade goes in front of the line so ArrayList.Sort orders by it; the part
 					// up to '/' is cut off before printing.
-					s=ak.NOMRE.ToString()+'/'+name+' '+familii+' '+field;
+					s=(ak.NOMRE<10?"0":"")+ak.NOMRE.ToString()+" /"+name+' '+familii+' '+field;
 					
 					array.Add(s);
 				}
@@ -405,7 +404,7 @@ namespace golestan
 		}
 		
 		/// <summary>
-		/// Reads every student record in turn and prints the students ordered by their average for
+		/// Reads every student slot and prints the students ordered by their average for
 		/// term t.
 		/// </summary>
 		public void sortmoadelterm(int t)
@@ -417,9 +416,10 @@ namespace golestan
 			System.IO.FileStream fs=new System.IO.FileStream("f:\\golestan\\daneshjo.bin",System.IO.FileMode.Open,System.IO.FileAccess.Read);
 			System.IO.BinaryReader br=new System.IO.BinaryReader(fs);
 			
-			// Records are read back to back until PeekChar reports the end of the stream.
-			while(br.PeekChar()!=-1)
+			// Each slot is read at its place until PeekChar reports the end of the stream.
+			for(int i=0;br.PeekChar()!=-1;i++)
 			{
+				fs.Position=danesh*i;
 				int x=br.ReadInt32();
 				string n=br.ReadString();
 				string f=br.ReadString();
@@ -460,8 +460,9 @@ namespace golestan
 			System.IO.FileStream fs=new System.IO.FileStream("f:\\golestan\\daneshjo.bin",System.IO.FileMode.Open,System.IO.FileAccess.Read);
 			System.IO.BinaryReader br=new System.IO.BinaryReader(fs);
 			
-			while(br.PeekChar()!=-1)
+			for(int i=0;br.PeekChar()!=-1;i++)
 			{
+				fs.Position=danesh*i;
 				int x=br.ReadInt32();
 				string n=br.ReadString();
 				string f=br.ReadString();
@@ -512,7 +513,7 @@ namespace golestan
 			
 		}
 		/// <summary>
-		/// Looks through akhz.bin for students whose number of grades below 10 goes past k.
+		/// Looks through akhz.bin for students whose number of grades below 10 in course t goes past k.
 		/// </summary>
 		public void idkoftaade(int t,int k )
 		{
@@ -521,44 +522,28 @@ namespace golestan
 			System.IO.BinaryReader br=new System.IO.BinaryReader(fs);
 			System.IO.FileStream fs1=new System.IO.FileStream("f:\\golestan\\akhz.bin",System.IO.FileMode.OpenOrCreate,System.IO.FileAccess.ReadWrite);
 			System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bc=new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-			int s=0;
+			// Failing grades counted so far, by student.
+			System.Collections.Hashtable oftade=new System.Collections.Hashtable();
 			int i=0;
 			
-				bc.Deserialize(fs1);
-				long fill=fs1.Position;
-				fs1.Position=0;
-			while(t<fs1.Length)
+			while(fs1.Position<fs1.Length)
 			{
-				i=0;
 				StudentGrade a=(StudentGrade)bc.Deserialize(fs1);
-				// A grade below 10 counts as failing; the inner loop counts further failing grades
-				// of the same student.
-				if(a.NOMRE<10)
+				// A grade below 10 in course t counts as failing; a student is printed once, when
+				// the count first goes past k.
+				if(a.DARSE==t&&a.NOMRE<10)
 				{
-					i++;
-					while(fs1.Position<fs1.Length)
+					i=oftade.Contains(a.DANESH)?(int)oftade[a.DANESH]+1:1;
+					oftade[a.DANESH]=i;
+					if(i==k+1)
 					{
-						StudentGrade b=(StudentGrade)bc.Deserialize(fs1);
-						if(b.DANESH==a.DANESH&&b.NOMRE<10)i++;
+						fs.Position=(a.DANESH-1)*danesh;
+						br.ReadInt32();
+						string n=br.ReadString()+" "+br.ReadString()+" "+a.DANESH.ToString();
 						
-						if(i>k)
-						{
-							fs.Position=a.DANESH*215;
-							br.ReadInt32();
-							string n=br.ReadString()+" "+br.ReadString()+" "+b.DANESH.ToString();
-							
-							Console.WriteLine("daneshjoye:{0}",n);
-							// Moving to the end of the stream ends the inner loop once a student
-							// has been printed.
-							fs1.Position=fs1.Length;
-						}
-						
+						Console.WriteLine("daneshjoye:{0}",n);
 					}
-					
 				}
-				
-				
-				fs1.Position=s+fill;
 			}
 			fs1.Close();
 			fs.Close();
