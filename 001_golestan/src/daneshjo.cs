@@ -156,10 +156,15 @@ namespace golestan
 		public int tmashrot()
 		{
 			ArrayList termha=new ArrayList();
+			int n=0;
 			foreach(StudentGrade ak in akhz())
-				if(!termha.Contains(ak.TERM)&&moadel(ak.TERM)<mashroti)
+				if(!termha.Contains(ak.TERM))
+				{
 					termha.Add(ak.TERM);
-			return termha.Count;
+					if(moadel(ak.TERM)<mashroti)
+						n++;
+				}
+			return n;
 		}
 		/// <summary>
 		/// Course selection for term t: a course is taken when it is offered in t with a place left,
