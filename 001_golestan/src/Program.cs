@@ -55,6 +55,7 @@ namespace golestan
                         ans = Console.ReadLine();
                     }
                 }
+                r.Close();
                 if (ans != "y")
                     return;
 
@@ -160,9 +161,9 @@ namespace golestan
                         ans = Console.ReadLine();
                     }
                 }
+                fs.Close();
                 if (ans != "y")
                     return;
-                fs.Close();
                 karshenas k2 = new karshenas(user, pasword);
                 ans = "y";
                 while (ans == "y")

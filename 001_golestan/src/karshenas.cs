@@ -253,10 +253,10 @@ namespace golestan
 					bc.Deserialize(fs);
 				}
 				bc.Serialize(fs,ar1);
-				fs.Close();
 			}
 			else
 				Console.WriteLine("chenin darsi pida nashod");
+			fs.Close();
 			
 		}
 		/// <summary>
@@ -305,6 +305,8 @@ namespace golestan
 						Console.WriteLine("shmare:{0}\tname:{1}\tfamily:{2}",x,n,f);
 				}
 			}
+			fs.Close();
+			br.Close();
 		}
 
 	}

@@ -157,7 +157,7 @@ namespace golestan
 			System.IO.FileStream fs=new System.IO.FileStream("f:\\golestan\\term.bin",System.IO.FileMode.Create,System.IO.FileAccess.Write);
 			System.IO.BinaryWriter bw=new System.IO.BinaryWriter(fs);
 			for(int i=0;i<num;i++){
-				fs.Position=i*danesh;
+				fs.Position=i*term1;
 				bw.Write(te.A);
 				bw.Write(te.NAME);
 			}
@@ -510,7 +510,9 @@ namespace golestan
 					Console.WriteLine("ostad:{0}\tdarse:{1}",a,br1.ReadString());
 				}
 			}
-			
+			fs.Close();
+			fs1.Close();
+			br1.Close();
 		}
 		/// <summary>
 		/// Looks through akhz.bin for students whose number of grades below 10 in course t goes past k.
