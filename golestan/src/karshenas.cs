@@ -40,7 +40,7 @@ namespace golestan
 		{
 			int[] p=new int[2];
 			System.IO.FileStream fs=new System.IO.FileStream("f:\\golestan\\dars.bin",System.IO.FileMode.Open,System.IO.FileAccess.Write);
-			System.IO.BinaryWriter br=new System.IO.BinaryWriter(fs);
+			System.IO.BinaryWriter bw=new System.IO.BinaryWriter(fs);
 			for (int t=0;t<num;t++)
 			{
 				Console.WriteLine("please enter id:");
@@ -63,15 +63,15 @@ namespace golestan
 			fs.Position=(x-1)*darse1;
 			// Layout of a course record: id, name, type, units, then the two prerequisites as
 			// Int32 values.
-			br.Write(darss.A);
-			br.Write(darss.NAME);
-			br.Write(darss.NOA);
-			br.Write(darss.VAHED);
-			br.Write(darss[0]);
-			br.Write(darss[1]);
+			bw.Write(darss.A);
+			bw.Write(darss.NAME);
+			bw.Write(darss.NOA);
+			bw.Write(darss.VAHED);
+			bw.Write(darss[0]);
+			bw.Write(darss[1]);
 			}
 			fs.Close();
-			br.Close();
+			bw.Close();
 		}
 		/// <summary>
 		/// FileMode.Create empties dars.bin and writes num blank course slots of darse1 bytes.
@@ -86,18 +86,18 @@ namespace golestan
 			int[] p=null;
 			Course d=new Course(x,n,o,v,p);
 			System.IO.FileStream fs=new System.IO.FileStream("f:\\golestan\\dars.bin",System.IO.FileMode.Create,System.IO.FileAccess.Write);
-			System.IO.BinaryWriter br=new System.IO.BinaryWriter(fs);
+			System.IO.BinaryWriter bw=new System.IO.BinaryWriter(fs);
 			for(int i=0;i<num;i++){
 				fs.Position=i*darse1;
-				br.Write(d.A);
-				br.Write(d.NAME);
-				br.Write(d.NOA);
-				br.Write(d.VAHED);
-				br.Write(d[0]);
-				br.Write(d[1]);
+				bw.Write(d.A);
+				bw.Write(d.NAME);
+				bw.Write(d.NOA);
+				bw.Write(d.VAHED);
+				bw.Write(d[0]);
+				bw.Write(d[1]);
 			}
 			fs.Close();
-			br.Close();
+			bw.Close();
 		}
 		/// <summary>
 		/// Replaces araye.bin with num offerings, all in the single term entered first.

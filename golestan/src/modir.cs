@@ -77,7 +77,7 @@ namespace golestan
 		public void tostad(int num)
 		{
 			System.IO.FileStream fs=new System.IO.FileStream("f:\\golestan\\ostad.bin",System.IO.FileMode.Open,System.IO.FileAccess.Write);
-			System.IO.BinaryWriter br=new System.IO.BinaryWriter(fs);
+			System.IO.BinaryWriter bw=new System.IO.BinaryWriter(fs);
 			for (int t=0;t<num;t++)
 			{
 				Console.WriteLine("please enter id:");
@@ -96,16 +96,16 @@ namespace golestan
 			fs.Position=(x-1)*ostad1;
 			// Layout of a teacher record: id, name, family, madrak, mahaleakhz, then vahedmojaz as
 			// an Int32.
-			br.Write(o.A);
-			br.Write(o.NAME);
-			br.Write(o.FAMILI);
-			br.Write(o.MADRAK);
-			br.Write(o.MAHALAKHZ);
-			br.Write(o.VAHED);
+			bw.Write(o.A);
+			bw.Write(o.NAME);
+			bw.Write(o.FAMILI);
+			bw.Write(o.MADRAK);
+			bw.Write(o.MAHALAKHZ);
+			bw.Write(o.VAHED);
 				
 			}
 			fs.Close();
-			br.Close();
+			bw.Close();
 		}
 		/// <summary>
 		/// Terms are stored in slots of term1 bytes by id, so term 2 starts at byte 44.
@@ -113,7 +113,7 @@ namespace golestan
 		public void tterm(int num)
 		{
 			System.IO.FileStream fs=new System.IO.FileStream("f:\\golestan\\term.bin",System.IO.FileMode.Open,System.IO.FileAccess.Write);
-			System.IO.BinaryWriter br=new System.IO.BinaryWriter(fs);
+			System.IO.BinaryWriter bw=new System.IO.BinaryWriter(fs);
 			for (int t=0;t<num;t++)
 			{	Console.WriteLine("please enter id term:");
 			int x=int.Parse(Console.ReadLine());
@@ -121,11 +121,11 @@ namespace golestan
 			string n=Console.ReadLine();
 			Term tr=new Term(x,n);
 			fs.Position=(x-1)*term1;
-			br.Write(tr.A);
-			br.Write(tr.NAME);
+			bw.Write(tr.A);
+			bw.Write(tr.NAME);
 			}
 			fs.Close();
-			br.Close();
+			bw.Close();
 		}
 		/// <summary>
 		/// OpenOrCreate leaves the stream at position 0, so each call serializes its staff accounts
