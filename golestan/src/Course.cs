@@ -21,7 +21,7 @@ namespace golestan
 			vahed=a3;
 			pishniyaz=a4;
 		}
-		public int A
+		public int ID
 		{
 			get{return id;}
 		}

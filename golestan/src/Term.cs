@@ -12,7 +12,7 @@ namespace golestan
 			id=a;
 			name=a1;
 		}
-		public int A
+		public int ID
 		{
 			get{return id;}
 		}

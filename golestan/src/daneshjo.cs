@@ -36,7 +36,7 @@ namespace golestan
 			user=a7;
 			pas=a8;
 		}
-		public int A
+		public int ID
 		{
 			get{return id;}
 		}

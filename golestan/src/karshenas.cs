@@ -63,7 +63,7 @@ namespace golestan
 			fs.Position=(x-1)*darse1;
 			// Layout of a course record: id, name, type, units, then the two prerequisites as
 			// Int32 values.
-			bw.Write(darss.A);
+			bw.Write(darss.ID);
 			bw.Write(darss.NAME);
 			bw.Write(darss.NOA);
 			bw.Write(darss.VAHED);
@@ -89,7 +89,7 @@ namespace golestan
 			System.IO.BinaryWriter bw=new System.IO.BinaryWriter(fs);
 			for(int i=0;i<num;i++){
 				fs.Position=i*darse1;
-				bw.Write(d.A);
+				bw.Write(d.ID);
 				bw.Write(d.NAME);
 				bw.Write(d.NOA);
 				bw.Write(d.VAHED);

@@ -47,7 +47,7 @@ namespace golestan
 				fs.Position=(x-1)*danesh;
 				// The field order here is the record layout that every reader of daneshjo.bin
 				// expects: id, five strings, then three Int32 values.
-				bw.Write(st.A);
+				bw.Write(st.ID);
 				bw.Write(st.NAME);
 				bw.Write(st.FAMILI);
 				bw.Write(st.FATHERNAME);
@@ -96,7 +96,7 @@ namespace golestan
 			fs.Position=(x-1)*ostad1;
 			// Layout of a teacher record: id, name, family, madrak, mahaleakhz, then vahedmojaz as
 			// an Int32.
-			bw.Write(o.A);
+			bw.Write(o.ID);
 			bw.Write(o.NAME);
 			bw.Write(o.FAMILI);
 			bw.Write(o.MADRAK);
@@ -121,7 +121,7 @@ namespace golestan
 			string n=Console.ReadLine();
 			Term tr=new Term(x,n);
 			fs.Position=(x-1)*term1;
-			bw.Write(tr.A);
+			bw.Write(tr.ID);
 			bw.Write(tr.NAME);
 			}
 			fs.Close();
@@ -158,7 +158,7 @@ namespace golestan
 			System.IO.BinaryWriter bw=new System.IO.BinaryWriter(fs);
 			for(int i=0;i<num;i++){
 				fs.Position=i*term1;
-				bw.Write(te.A);
+				bw.Write(te.ID);
 				bw.Write(te.NAME);
 			}
 			fs.Close();
@@ -185,7 +185,7 @@ namespace golestan
 			System.IO.BinaryWriter bw=new System.IO.BinaryWriter(fs);
 			for(int i=0;i<num;i++){
 				fs.Position=i*danesh;
-				bw.Write(te.A);
+				bw.Write(te.ID);
 				bw.Write(te.NAME);
 				bw.Write(te.FAMILI);
 				bw.Write(te.FATHERNAME);
@@ -215,7 +215,7 @@ namespace golestan
 			System.IO.BinaryWriter bw=new System.IO.BinaryWriter(fs);
 			for(int i=0;i<num;i++){
 				fs.Position=i*ostad1;
-				bw.Write(te.A);
+				bw.Write(te.ID);
 				bw.Write(te.NAME);
 				bw.Write(te.FAMILI);
 				bw.Write(te.MADRAK);

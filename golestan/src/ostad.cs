@@ -20,7 +20,7 @@ namespace golestan
 			mahaleakhz=a4;
 			vahedmojaz=a5;
 		}
-		public int A
+		public int ID
 		{
 			get{return id;}
 		}
