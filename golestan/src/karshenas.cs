@@ -78,13 +78,7 @@ namespace golestan
 		/// </summary>
 		public void khalidars(int num)
 		{
-			int x=0;
-			string n="";
-			string o="";
-			int v=0;
-			
-			int[] p=null;
-			Course d=new Course(x,n,o,v,p);
+			Course d=new Course(0,"","",0,null);
 			System.IO.FileStream fs=new System.IO.FileStream("f:\\golestan\\dars.bin",System.IO.FileMode.Create,System.IO.FileAccess.Write);
 			System.IO.BinaryWriter bw=new System.IO.BinaryWriter(fs);
 			for(int i=0;i<num;i++){

@@ -151,9 +151,7 @@ namespace golestan
 		/// </summary>
 		public void khaliterm(int num)
 		{
-			int x=0;
-			string n="";
-			Term te=new Term(x,n);
+			Term te=new Term(0,"");
 			System.IO.FileStream fs=new System.IO.FileStream("f:\\golestan\\term.bin",System.IO.FileMode.Create,System.IO.FileAccess.Write);
 			System.IO.BinaryWriter bw=new System.IO.BinaryWriter(fs);
 			for(int i=0;i<num;i++){
@@ -171,16 +169,7 @@ namespace golestan
 		public void khalidanesh(int num)
 		{
 			
-			int x=0;
-			string n="";
-			string f="";
-			string ff="";
-			string l="";
-			string m="";
-			int mi=0;
-			int u=0;
-			int p=0;
-			daneshjo te=new daneshjo(x,n,f,ff,l,m,mi,u,p);
+			daneshjo te=new daneshjo(0,"","","","","",0,0,0);
 			System.IO.FileStream fs=new System.IO.FileStream("f:\\golestan\\daneshjo.bin",System.IO.FileMode.Create,System.IO.FileAccess.Write);
 			System.IO.BinaryWriter bw=new System.IO.BinaryWriter(fs);
 			for(int i=0;i<num;i++){
@@ -204,13 +193,7 @@ namespace golestan
 		public void khaliostad(int num)
 		{
 			
-			int x=0;
-			string n="";
-			string f="";
-			string m="";
-			string mak="";
-			int v=0;
-			ostad te=new ostad(x,n,f,m,mak,v);
+			ostad te=new ostad(0,"","","","",0);
 			System.IO.FileStream fs=new System.IO.FileStream("f:\\golestan\\ostad.bin",System.IO.FileMode.Create,System.IO.FileAccess.Write);
 			System.IO.BinaryWriter bw=new System.IO.BinaryWriter(fs);
 			for(int i=0;i<num;i++){
@@ -340,7 +323,7 @@ namespace golestan
 				{
 					// Student ids start at 1, so student k's record begins at danesh*(k-1).
 					fs.Position=danesh*(ak.DANESH-1);
-					uint codanesh=br.ReadUInt32();
+					br.ReadInt32();
 					string name=br.ReadString();
 					string familii=br.ReadString();
 					// The father's name is read only to move past it to the field string.
@@ -380,7 +363,7 @@ namespace golestan
 				if(ak.DARSE==t)
 				{
 					fs.Position=danesh*(ak.DANESH-1);
-					uint codanesh=br.ReadUInt32();
+					br.ReadInt32();
 					string name=br.ReadString();
 					string familii=br.ReadString();
 					br.ReadString();
