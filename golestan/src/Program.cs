@@ -33,7 +33,7 @@ namespace golestan
                     for (int i = 0; r.PeekChar() != -1 && k == 0; i++)
                     {
 
-                        fs.Position = 216 * i;
+                        fs.Position = modir.danesh * i;
                         myal[0] = r.ReadInt32();
                         myal[1] = r.ReadString();
                         myal[2] = r.ReadString();

@@ -9,7 +9,7 @@ namespace golestan
 		int pas = 8617083;
 		const int term1 = 44;
 		const int ostad1 = 168;
-		const int danesh = 216;
+		internal const int danesh = 216;
 		const int darse1 = 96;
 		
 		
