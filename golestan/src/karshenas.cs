@@ -118,8 +118,8 @@ namespace golestan
 		}
 		
 		/// <summary>
-		/// Enters grades into akhz.bin, at most the first capacity value of the first offering in
-		/// araye.bin.
+		/// Enters grades into akhz.bin while fewer records than CAPACITY1 of the first offering in
+		/// araye.bin have been read.
 		/// </summary>
 		public void EnterScores()
 		{
@@ -169,7 +169,7 @@ namespace golestan
 			fs1.Close();
 		}
 		/// <summary>
-		/// Prints each course of term num with teacher name and the second capacity field.
+		/// Prints each course of term num with teacher name and the places left (CAPACITY).
 		/// </summary>
 		public void printlist(int num)
 		{

@@ -245,7 +245,7 @@ namespace golestan
 					// Adding 4 skips the teacher id, so the next ReadString returns the teacher's
 					// name.
 					fs3.Position=ostad1*(oshomare-1)+4;
-					// The registered count is the first capacity field minus the second.
+					// The registered count is the places in all (CAPACITY1) less the places left (CAPACITY).
 					Console.WriteLine("dars:{0}\tostad:{1}\tdaneshjoyane sabt shode:{2}",brr1.ReadString(),brr.ReadString(),a.CAPACITY1-a.CAPACITY);
 					
 				}
