@@ -42,7 +42,7 @@ public class GolestanTests : IDisposable
     }
 
     // Tarif, then riazi1 taken by sara in terms 1-3 and by ali in term 1 with fizik; grades entered
-    // through K3: sara 11, 8, 9.5 in riazi1; ali 9 in riazi1 and 13 in fizik.
+    // by staff: sara 11, 8, 9.5 in riazi1; ali 9 in riazi1 and 13 in fizik.
     static void Dade()
     {
         Tarif();
@@ -64,7 +64,7 @@ public class GolestanTests : IDisposable
     }
 
     [Fact]
-    public void L_EachRoleLogsInAtTheFirstTry()
+    public void Login_EachRoleLogsInAtTheFirstTry()
     {
         Tarif();
         Assert.Contains("13:daneshjo ba bish az k bar oftadgi", Run(Modir, "14\nn"));
@@ -73,7 +73,7 @@ public class GolestanTests : IDisposable
     }
 
     [Fact]
-    public void L_AfterAMistypedPasswordTheRightOneIsAccepted()
+    public void Login_AfterAMistypedPasswordTheRightOneIsAccepted()
     {
         Tarif();
         Assert.Contains("teadad mashroti:0", Run("1\n11\n5\ny\n11\n1111\n5"));
@@ -81,7 +81,7 @@ public class GolestanTests : IDisposable
     }
 
     [Fact]
-    public void M1_StudentsStandInTheirSlots()
+    public void Manager_StudentsStandInTheirSlots()
     {
         Tarif();
         using BinaryReader r = Slot("daneshjo.bin", 216);
@@ -91,7 +91,7 @@ public class GolestanTests : IDisposable
     }
 
     [Fact]
-    public void M2_TeacherStandsInTheSlotOfItsId()
+    public void Manager_TeacherStandsInTheSlotOfItsId()
     {
         Tarif();
         using BinaryReader r = Slot("ostad.bin", 168);
@@ -100,7 +100,7 @@ public class GolestanTests : IDisposable
     }
 
     [Fact]
-    public void M3_TermStandsInTheSlotOfItsId()
+    public void Manager_TermStandsInTheSlotOfItsId()
     {
         Tarif();
         using BinaryReader r = Slot("term.bin", 44);
@@ -109,14 +109,14 @@ public class GolestanTests : IDisposable
     }
 
     [Fact]
-    public void M4_CoursesOfATermWithTeacherAndRegistered()
+    public void Manager_CoursesOfATermWithTeacherAndRegistered()
     {
         Dade();
         Assert.Contains("dars:riazi1\tostad:mohammad\tdaneshjoyane sabt shode:1", Run(Modir, "4\n3\nn"));
     }
 
     [Fact]
-    public void M5_FullTranscriptOfAStudent()
+    public void Manager_FullTranscriptOfAStudent()
     {
         Dade();
         string o = Run(Modir, "5\n2\nn");
@@ -125,14 +125,14 @@ public class GolestanTests : IDisposable
     }
 
     [Fact]
-    public void M6_HistoryOfATeacher()
+    public void Manager_HistoryOfATeacher()
     {
         Dade();
         Assert.Contains("aghaye:mohammadkarimiterme:3darse:1", Run(Modir, "6\n1\nn"));
     }
 
     [Fact]
-    public void M7_StudentsOfACourseAlphabetically()
+    public void Manager_StudentsOfACourseAlphabetically()
     {
         Tarif();
         Select(Sara, 1, "1");
@@ -141,42 +141,42 @@ public class GolestanTests : IDisposable
     }
 
     [Fact]
-    public void M8_StudentsOfACourseByGrade()
+    public void Manager_StudentsOfACourseByGrade()
     {
         Dade();
         Assert.Contains("sara ahmadi computer\nali rezaei computer\nsara ahmadi computer\nsara ahmadi computer\n", Run(Modir, "8\n1\nn"));
     }
 
     [Fact]
-    public void M9_StudentsByTheirAverageInATerm()
+    public void Manager_StudentsByTheirAverageInATerm()
     {
         Dade();
         Assert.Contains("\nsara ahmadi\nali rezaei\n", Run(Modir, "9\n1\nn"));
     }
 
     [Fact]
-    public void M10_StudentsByOverallAverage()
+    public void Manager_StudentsByOverallAverage()
     {
         Dade();
         Assert.Contains("\nsara ahmadi\nali rezaei\n", Run(Modir, "10\nn"));
     }
 
     [Fact]
-    public void M11_CoursesOfATeacher()
+    public void Manager_CoursesOfATeacher()
     {
         Tarif();
         Assert.Contains("ostad:1\tdarse:riazi1\nostad:1\tdarse:riazi2\n", Run(Modir, "11\n1\nn"));
     }
 
     [Fact]
-    public void M12_DefinedStaffLogIn()
+    public void Manager_DefinedStaffLogIn()
     {
         Run(Modir, "12\n2\n100\n200\n300\n400\nn");
         Assert.Contains("1:tarif dars", Run("3\n300\n400\n9\nn"));
     }
 
     [Fact]
-    public void M13_StudentsWhoFailedACourseMoreThanKTimesAreListedOnce()
+    public void Manager_StudentsWhoFailedACourseMoreThanKTimesAreListedOnce()
     {
         Dade();
         string o = Run(Modir, "13\n1\n0\nn");
@@ -185,7 +185,7 @@ public class GolestanTests : IDisposable
     }
 
     [Fact]
-    public void K1_CourseStandsInTheSlotOfItsId()
+    public void Staff_CourseStandsInTheSlotOfItsId()
     {
         Tarif();
         using BinaryReader r = Slot("dars.bin", 192);
@@ -195,14 +195,14 @@ public class GolestanTests : IDisposable
     }
 
     [Fact]
-    public void K2_OfferedCoursesWithTeacherAndCapacity()
+    public void Staff_OfferedCoursesWithTeacherAndCapacity()
     {
         Tarif();
         Assert.Contains("dars:riazi1\tostad:mohammad\tcapacity:30\ndars:fizik\tostad:maryam\tcapacity:1\ndars:riazi2\tostad:mohammad\tcapacity:30\n", Run(Karshenas, "4\n1\nn"));
     }
 
     [Fact]
-    public void K3_GradeReplacesTheRecordFound()
+    public void Staff_GradeReplacesTheRecordFound()
     {
         Dade();
         Assert.Contains("chenin daneshjoei pida nashod", Run(Karshenas, "3\n1\n14\ny\n9\nn\nn"));
@@ -212,14 +212,14 @@ public class GolestanTests : IDisposable
     }
 
     [Fact]
-    public void K4_PlacesLeftAfterSelection()
+    public void Staff_PlacesLeftAfterSelection()
     {
         Dade();
         Assert.Contains("dars:riazi1\tostad:mohammad\tcapacity:29", Run(Karshenas, "4\n3\nn"));
     }
 
     [Fact]
-    public void K5_NewCapacityLessThoseRegistered_OfferingKeepsItsPlace()
+    public void Staff_NewCapacityLessThoseRegistered_OfferingKeepsItsPlace()
     {
         Tarif();
         Select(Ali, 1, "2");
@@ -227,7 +227,7 @@ public class GolestanTests : IDisposable
     }
 
     [Fact]
-    public void K6_FullTranscriptOfAStudent()
+    public void Staff_FullTranscriptOfAStudent()
     {
         Dade();
         string o = Run(Karshenas, "6\n1\nn");
@@ -236,7 +236,7 @@ public class GolestanTests : IDisposable
     }
 
     [Fact]
-    public void K7_StudentsWithMoreThanTwoProbationTerms()
+    public void Staff_StudentsWithMoreThanTwoProbationTerms()
     {
         Dade();
         string o = Run(Karshenas, "7\nn");
@@ -245,7 +245,7 @@ public class GolestanTests : IDisposable
     }
 
     [Fact]
-    public void K8_StudentsWhoFailedACourseTwice()
+    public void Staff_StudentsWhoFailedACourseTwice()
     {
         Dade();
         string o = Run(Karshenas, "8\n1\nn");
@@ -254,28 +254,28 @@ public class GolestanTests : IDisposable
     }
 
     [Fact]
-    public void S1_TranscriptOfATermWithItsWeightedAverage()
+    public void Student_TranscriptOfATermWithItsWeightedAverage()
     {
         Dade();
         Assert.Contains("term:1\tdars:riazi1\tvahed:3\tnomre:9\nterm:1\tdars:fizik\tvahed:12\tnomre:13\nmoadel term:12.2\n", Run(Ali, "1\n1"));
     }
 
     [Fact]
-    public void S2_FullTranscriptWithOverallAverage()
+    public void Student_FullTranscriptWithOverallAverage()
     {
         Dade();
         Assert.Contains("term:3\tdars:riazi1\tvahed:3\tnomre:9.5\nmoadel kol:9.5\n", Run(Sara, "2"));
     }
 
     [Fact]
-    public void S3_CoursesOfferedInATerm()
+    public void Student_CoursesOfferedInATerm()
     {
         Dade();
         Assert.Contains("dars:riazi1\tostad:mohammad\tcapacity:29", Run(Sara, "3\n3"));
     }
 
     [Fact]
-    public void S4_FailedCoursesByDegree()
+    public void Student_FailedCoursesByDegree()
     {
         Dade();
         string ali = Run(Ali, "4"), sara = Run(Sara, "4");
@@ -285,7 +285,7 @@ public class GolestanTests : IDisposable
     }
 
     [Fact]
-    public void S5_ProbationTermsByDegree()
+    public void Student_ProbationTermsByDegree()
     {
         Dade();
         Assert.Contains("teadad mashroti:0", Run(Ali, "5"));
@@ -293,7 +293,7 @@ public class GolestanTests : IDisposable
     }
 
     [Fact]
-    public void S6_KarshenasiTakesUpToTwentyUnits()
+    public void Student_KarshenasiTakesUpToTwentyUnits()
     {
         Tarif();
         string o = Select(Ali, 1, "1", "2");
@@ -302,7 +302,7 @@ public class GolestanTests : IDisposable
     }
 
     [Fact]
-    public void S6_KarshenasiarshadTakesUpToFourteenUnits()
+    public void Student_KarshenasiarshadTakesUpToFourteenUnits()
     {
         Tarif();
         string o = Select(Sara, 1, "1", "2");
@@ -311,7 +311,7 @@ public class GolestanTests : IDisposable
     }
 
     [Fact]
-    public void S6_RefusesCourseNotOfferedFullOrWithoutPrerequisite()
+    public void Student_RefusesCourseNotOfferedFullOrWithoutPrerequisite()
     {
         Tarif();
         string ali = Select(Ali, 1, "2", "3"), sara = Select(Sara, 1, "2");
